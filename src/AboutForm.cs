@@ -69,7 +69,7 @@ namespace ValriRio
 
             // X of 85 sits just past the "Website:" label at X 27 on the same row, so lengthening
             // that label or enlarging the font can make them overlap.
-            System.Windows.Forms.LinkLabel lnkWebsite = new System.Windows.Forms.LinkLabel
+            LinkLabel lnkWebsite = new LinkLabel
             {
                 Text = "https://lumen-computing.example",
                 Font = new Font("Segoe UI", 9.5f),
@@ -110,7 +110,7 @@ namespace ValriRio
             };
             btnClose.Click += delegate { this.Close(); };
 
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { lblCompany, lblTitle, lblServices, lblWebsiteLabel, lnkWebsite, lblEmail, lblLegal, btnClose });
+            this.Controls.AddRange(new Control[] { lblCompany, lblTitle, lblServices, lblWebsiteLabel, lnkWebsite, lblEmail, lblLegal, btnClose });
             // Pressing Enter triggers the OK button, which closes the form.
             this.AcceptButton = btnClose;
         }
